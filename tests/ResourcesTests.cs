@@ -7,14 +7,10 @@ using Xunit;
 
 namespace MapManager.Tests {
     public class ResourcesTests {
-        private static PropertyInfo[] BitmapProperties() {
-            return typeof(Resources).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
-                .Where(p => p.PropertyType == typeof(Bitmap)).ToArray();
-        }
-
         [Fact]
         public void EveryBitmapPropertyReturnsItsImage() {
-            PropertyInfo[] properties = BitmapProperties();
+            PropertyInfo[] properties = typeof(Resources).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
+                .Where(p => p.PropertyType == typeof(Bitmap)).ToArray();
             Assert.Equal(22, properties.Length);
             foreach (PropertyInfo property in properties) {
                 Bitmap bitmap = (Bitmap)property.GetValue(null);
